@@ -3,9 +3,7 @@ using System.Security;
 using Fungus;
 using Il2CppInterop.Common.Attributes;
 using Il2CppInterop.Runtime;
-using Il2CppInterop.Runtime.Attributes;
 using Il2CppInterop.Runtime.InteropTypes;
-using Il2CppInterop.Runtime.InteropTypes.Arrays;
 
 namespace CustomTimeline.DialogueTimeline.FungusExtension;
 
