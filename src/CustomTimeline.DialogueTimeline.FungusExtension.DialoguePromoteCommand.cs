@@ -41,9 +41,9 @@ public class DialoguePromoteCommand : Command
     {
         IL2CPP.Il2CppObjectBaseToPtrNotNull((Il2CppObjectBase)this);
         nint exc = default;
-        nint intPtr = IL2CPP.il2cpp_runtime_invoke(IL2CPP.il2cpp_object_get_virtual_method(IL2CPP.Il2CppObjectBaseToPtr(this), NativeMethodInfoPtr_GetSummary_Public_Virtual_String_0), IL2CPP.Il2CppObjectBaseToPtrNotNull(this), null, ref exc);
+        nint nativeSummary = IL2CPP.il2cpp_runtime_invoke(IL2CPP.il2cpp_object_get_virtual_method(IL2CPP.Il2CppObjectBaseToPtr(this), NativeMethodInfoPtr_GetSummary_Public_Virtual_String_0), IL2CPP.Il2CppObjectBaseToPtrNotNull(this), null, ref exc);
         Il2CppException.RaiseExceptionIfNecessary(exc);
-        return IL2CPP.Il2CppStringToManaged(intPtr);
+        return IL2CPP.Il2CppStringToManaged(nativeSummary);
     }
 
     [CallerCount(28)]
@@ -86,20 +86,20 @@ public class DialoguePromoteCommand : Command
         get
         {
             // Field offsets are read at runtime, so the layout is never hard-coded here.
-            IntPtr intPtr = (IntPtr)((byte*)IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr__dialogueManager));
-            IntPtr intPtr2 = *(IntPtr*)(void*)intPtr;
+            IntPtr fieldAddress = (IntPtr)((byte*)IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr__dialogueManager));
+            IntPtr nativeManager = *(IntPtr*)(void*)fieldAddress;
             // A zero native reference becomes null rather than a wrapper around nothing.
-            if (intPtr2 == IntPtr.Zero)
+            if (nativeManager == IntPtr.Zero)
             {
                 return null;
             }
-            return new DialogueManager(intPtr2);
+            return new DialogueManager(nativeManager);
         }
         set
         {
-            IntPtr intPtr = IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
+            IntPtr nativeObject = IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
             // References go through the GC write barrier so the collector sees the new value.
-            IL2CPP.il2cpp_gc_wbarrier_set_field(intPtr, (IntPtr)((byte*)intPtr + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr__dialogueManager)), IL2CPP.Il2CppObjectBaseToPtr(value));
+            IL2CPP.il2cpp_gc_wbarrier_set_field(nativeObject, (IntPtr)((byte*)nativeObject + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr__dialogueManager)), IL2CPP.Il2CppObjectBaseToPtr(value));
         }
     }
 
@@ -107,14 +107,14 @@ public class DialoguePromoteCommand : Command
     {
         get
         {
-            IntPtr intPtr = (IntPtr)((byte*)IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr__dialogName));
-            return IL2CPP.Il2CppStringToManaged(*(IntPtr*)(void*)intPtr);
+            IntPtr fieldAddress = (IntPtr)((byte*)IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr__dialogName));
+            return IL2CPP.Il2CppStringToManaged(*(IntPtr*)(void*)fieldAddress);
         }
         set
         {
-            IntPtr intPtr = IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
+            IntPtr nativeObject = IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
             // Every set copies the managed string into a new native string.
-            IL2CPP.il2cpp_gc_wbarrier_set_field(intPtr, (IntPtr)((byte*)intPtr + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr__dialogName)), IL2CPP.ManagedStringToIl2Cpp(value));
+            IL2CPP.il2cpp_gc_wbarrier_set_field(nativeObject, (IntPtr)((byte*)nativeObject + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr__dialogName)), IL2CPP.ManagedStringToIl2Cpp(value));
         }
     }
 
@@ -122,9 +122,9 @@ public class DialoguePromoteCommand : Command
     {
         get
         {
-            IntPtr intPtr = (IntPtr)((byte*)IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr__toEnd));
+            IntPtr fieldAddress = (IntPtr)((byte*)IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr__toEnd));
             // A bool is a plain value, so it is read and written directly with no write barrier.
-            return *(bool*)(void*)intPtr;
+            return *(bool*)(void*)fieldAddress;
         }
         set
         {
